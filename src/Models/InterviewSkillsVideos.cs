@@ -1,0 +1,8 @@
+using System.Web;
+
+namespace webapiforelevator.Models
+{
+    public class InterviewSkillsVideos
+    {
+    }
+}
